@@ -19,7 +19,7 @@ namespace MvcApplication3.Controllers
             var user = userRepos.Logon(username, pass);
             if (!user.IsAdmin)
             {
-                filterContext.Result = new RedirectResult("");
+                filterContext.Result = new RedirectResult("~/");
             }
 
         }

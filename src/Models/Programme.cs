@@ -1,0 +1,8 @@
+namespace MvcApplication3.Models
+{
+    public class Programme
+    {
+        public int ProgrammeId { get; set; }
+        public string Nom { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace MvcApplication3.Models
+{
+    public class Team
+    {
+        public int Id { get; set; }
+        public string Nom { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace MvcApplication3.Models
+{
+    public class Wods
+    {
+        public int Id { get; set; }
+        public string Nom { get; set; }
+        public string Titre { get; set; }
+        public DateTime Date { get; set; }
+        public int TeamId { get; set; }
+        public int RoundId { get; set; }
+        public string Exercice1 { get; set; }
+        public string Exercice2 { get; set; }
+        public string Exercice3 { get; set; }
+        public string Exercice4 { get; set; }
+        public string Exercice5 { get; set; }
+        public string Exercice6 { get; set; }
+        public string Exercice7 { get; set; }
+        public string Exercice8 { get; set; }
+    }
+}
