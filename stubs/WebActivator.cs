@@ -2,7 +2,6 @@
 // [assembly: WebActivator.PreApplicationStartMethod] lines and runs each named method before
 // the application starts, through the start method that System.Web calls.
 using System;
-using System.Reflection;
 
 [assembly: System.Web.PreApplicationStartMethod(typeof(WebActivator.ActivationManager), "Run")]
 
@@ -28,7 +27,7 @@ namespace WebActivator
             var assembly = typeof(ActivationManager).Assembly;
             foreach (PreApplicationStartMethodAttribute start in assembly.GetCustomAttributes(typeof(PreApplicationStartMethodAttribute), false))
             {
-                start.Type.GetMethod(start.MethodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                start.Type.GetMethod(start.MethodName).Invoke(null, null);
             }
         }
     }
