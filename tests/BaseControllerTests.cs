@@ -13,7 +13,12 @@ namespace MvcApplication3.Tests
 
         private static ActionResult Gate(string login, string password)
         {
-            var context = new ActionExecutingContext { ActionParameters = new Dictionary<string, object> { { "login", login }, { "password", password } } };
+            return Gate(new Dictionary<string, object> { { "login", login }, { "password", password } });
+        }
+
+        private static ActionResult Gate(IDictionary<string, object> parameters)
+        {
+            var context = new ActionExecutingContext { ActionParameters = parameters };
             ((IActionFilter)new AdminController()).OnActionExecuting(context);
             return context.Result;
         }
@@ -24,7 +29,7 @@ namespace MvcApplication3.Tests
             Sql("INSERT INTO Users VALUES ('chef', 'secret', 1), ('coach', 'secret', 0)");
 
             Assert.Null(Gate("chef", "secret"));
-            foreach (var result in new[] { Gate("coach", "secret"), Gate("chef", "wrong"), Gate("nobody", "secret") })
+            foreach (var result in new[] { Gate("coach", "secret"), Gate("chef", "wrong"), Gate("nobody", "secret"), Gate(null, null), Gate(new Dictionary<string, object>()) })
             {
                 Assert.Equal("~/", Assert.IsType<RedirectResult>(result).Url);
             }

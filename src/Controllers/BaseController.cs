@@ -1,3 +1,4 @@
+using System;
 using System.Web.Mvc;
 using MvcApplication3.Models;
 using System.Web.Routing;
@@ -13,8 +14,11 @@ namespace MvcApplication3.Controllers
         protected override void OnActionExecuting(ActionExecutingContext filterContext)
         {
             base.OnActionExecuting(filterContext);
-            var username = filterContext.ActionParameters["login"].ToString();
-            var pass = filterContext.ActionParameters["password"].ToString();
+            object login, password;
+            filterContext.ActionParameters.TryGetValue("login", out login);
+            filterContext.ActionParameters.TryGetValue("password", out password);
+            var username = Convert.ToString(login);
+            var pass = Convert.ToString(password);
             var userRepos = new UsersRepository();
             var user = userRepos.Logon(username, pass);
             if (!user.IsAdmin)
