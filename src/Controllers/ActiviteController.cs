@@ -48,7 +48,7 @@ namespace MvcApplication3.Controllers
             return getJson(Repository.Teams);
         }
 
-        private ActionResult getJson<TEnitry>(TEnitry obj)
+        private ActionResult getJson<TEntity>(TEntity obj)
         {
             var jss = new JsonSerializerSettings
             {

@@ -44,7 +44,7 @@ namespace MvcApplication3.Controllers
 			return Json(resultskills, JsonRequestBehavior.AllowGet);
 		}
 
-		private ActionResult getJson<TEnitry>(TEnitry obj)
+		private ActionResult getJson<TEntity>(TEntity obj)
 		{
 			JsonSerializerSettings serializerSettings = new JsonSerializerSettings();
 			serializerSettings.ContractResolver = new CamelCasePropertyNamesContractResolver();

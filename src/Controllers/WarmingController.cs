@@ -67,7 +67,7 @@ namespace MvcApplication3.Controllers
 
 		}
 
-		private ActionResult getJson<TEnitry>(TEnitry obj)
+		private ActionResult getJson<TEntity>(TEntity obj)
 		{
 			JsonSerializerSettings serializerSettings = new JsonSerializerSettings();
 			serializerSettings.ContractResolver = new CamelCasePropertyNamesContractResolver();

@@ -64,7 +64,7 @@ namespace MvcApplication3.Controllers
 
         //
         // Convert To Json
-        private ActionResult getJson<TEnitry>(TEnitry obj)
+        private ActionResult getJson<TEntity>(TEntity obj)
         {
             var jss = new JsonSerializerSettings
             {
