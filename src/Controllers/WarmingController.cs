@@ -17,7 +17,7 @@ namespace MvcApplication3.Controllers
 
 		public ActionResult ModifyWarming(MvcApplication3.Models.Warming wam)
 		{
-			Repository.ModifyWarmind(wam);
+			Repository.ModifyWarming(wam);
 			return new EmptyResult();
 		}
 

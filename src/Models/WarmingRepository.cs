@@ -24,7 +24,7 @@ namespace MvcApplication3.Models
             Insert(wam, "WarmingId");
         }
 
-        public void ModifyWarmind(Warming wam)
+        public void ModifyWarming(Warming wam)
         {
             Update(wam, "WarmingId");
         }
